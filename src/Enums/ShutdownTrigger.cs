@@ -18,5 +18,6 @@ namespace TimedShutdown.Enums
         Network,
         Sound,
         Close,
+        Idle,
     }
 }

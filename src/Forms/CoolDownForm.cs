@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Media;
 using System.Windows.Forms;
 using TimedShutdown.Enums;
 using TimedShutdown.Frm;
@@ -64,6 +65,64 @@ namespace TimedShutdown.Forms
             // user's locale.
             countDownLabel.Text = string.Format(Consts.CoolDownLabelTextFormat,
                 PowerManager.GetActionName(shutdownAction).ToUpper(CultureInfo.InvariantCulture));
+        }
+
+        public void AddFinishedEventHandler(EventHandler handler)
+        {
+            finishedEvent += handler;
+        }
+
+        private void CoolDownForm_Load(object sender, EventArgs e)
+        {
+            ShowSecondsLeft();
+        }
+
+        private void countDownTimer_Tick(object sender, EventArgs e)
+        {
+            skippedSeconds++;
+            if (useSound)
+            {
+                SystemSounds.Beep.Play();
+            }
+            ShowSecondsLeft();
+        }
+
+        /// <summary>
+        /// Shows the seconds left of the full cool down, and finishes once none are left.
+        /// </summary>
+        private void ShowSecondsLeft()
+        {
+            int secondsLeft = 60 - skippedSeconds;
+            secondsLabel.Text = Math.Max(0, secondsLeft).ToString(CultureInfo.CurrentCulture);
+            if (secondsLeft > 0)
+            {
+                countDownTimer.Start();
+                return;
+            }
+            // Stopped before closing, so the close is not taken for an abort.
+            countDownTimer.Stop();
+            Close();
+            if (finishedEvent != null)
+            {
+                finishedEvent(this, EventArgs.Empty);
+            }
+        }
+
+        private void abortButton_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        /// <summary>
+        /// Closing while the countdown runs, by the abort button or the close box, aborts it.
+        /// </summary>
+        private void CoolDownForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (countDownTimer.Enabled)
+            {
+                countDownTimer.Stop();
+                parentForm.CloseForm(exitOnAbort);
+            }
         }
 
         /// <summary>

@@ -1,8 +1,10 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using TimedShutdown.Controls;
 using TimedShutdown.Enums;
 using TimedShutdown.Entities;
+using TimedShutdown.Triggers.Time;
 
 namespace TimedShutdown.Forms
 {
@@ -71,6 +73,128 @@ namespace TimedShutdown.Forms
             JustDateTimePicker.MinDate = DateTime.Today;
             // The flag passed on is true when the system is not idling.
             ChangeActualFilterInfo(actualShuttdownInfo, !isSystemIdling);
+        }
+
+        /// <summary>
+        /// The shutdown information, as chosen when the form was closed by OK.
+        /// </summary>
+        public ShutdownInfo GetShutdownInfo()
+        {
+            return actualShuttdownInfo;
+        }
+
+        private void InitializeControls()
+        {
+            Text = formTitle;
+            foreach (ShutdownAction action in Enum.GetValues(typeof(ShutdownAction)))
+            {
+                actionComboBox.Items.Add(PowerManager.GetActionName(action));
+            }
+            actionComboBox.SelectedIndex = (int)ShutdownAction.Shutdown;
+            timerMaskedTextBox.Mask = Consts.TimerMask;
+            clockMaskedTextBox.Mask = Consts.ClockMask;
+            refreshTimer.Start();
+        }
+
+        /// <summary>
+        /// Follows the checked trigger, enables only its group and shows what will happen when.
+        /// </summary>
+        private void RefreshFilterInfo()
+        {
+            shutdownTrigger = timerRadioButton.Checked ? ShutdownTrigger.Timer
+                : idleRadioButton.Checked ? ShutdownTrigger.Idle : ShutdownTrigger.Clock;
+            timerGroupBox.Enabled = shutdownTrigger == ShutdownTrigger.Timer;
+            clockGroupBox.Enabled = shutdownTrigger == ShutdownTrigger.Clock;
+            JustDateTimePicker.Enabled = dateRadioButton.Checked;
+            idleGroupBox.Enabled = shutdownTrigger == ShutdownTrigger.Idle;
+            ShutdownInfo info = CreateShutdownInfo();
+            okButton.Enabled = info != null;
+            infoLabel.Text = info == null ? Consts.InvalidInputText : info.ToString();
+        }
+
+        /// <summary>
+        /// Puts the shutdown information into the controls. The idle trigger can be chosen only
+        /// when isIdleAllowed is set.
+        /// </summary>
+        protected void ChangeActualFilterInfo(ShutdownInfo info, bool isIdleAllowed)
+        {
+            actualShuttdownInfo = info;
+            TimeTrigger timeTrigger = info.TimeTrigger;
+            actionComboBox.SelectedIndex = (int)info.ShutdownAction;
+            forceCheckBox.Checked = info.UseForce;
+            soundCheckBox.Checked = info.UseSound;
+            timerMaskedTextBox.Text = timeTrigger.TimerValue.ToString(CultureInfo.InvariantCulture);
+            hoursRadioButton.Checked = timeTrigger.TimerUnit == TimerUnit.Hours;
+            minutesRadioButton.Checked = timeTrigger.TimerUnit == TimerUnit.Minutes;
+            secondsRadioButton.Checked = timeTrigger.TimerUnit == TimerUnit.Seconds;
+            clockMaskedTextBox.Text = timeTrigger.ShutdownDateTime.ToString(Consts.ClockFormat, CultureInfo.InvariantCulture);
+            // A stored date that has passed is not shown, since the picker's MinDate is today.
+            if (timeTrigger.ShutdownDateTime.Date >= JustDateTimePicker.MinDate)
+            {
+                JustDateTimePicker.Value = timeTrigger.ShutdownDateTime.Date;
+            }
+            idleMinutesTextBox.Text = info.IdleMinutes.ToString(CultureInfo.InvariantCulture);
+            idleRadioButton.Enabled = isIdleAllowed;
+            clockRadioButton.Checked = info.ShutdownTrigger == ShutdownTrigger.Clock && !timeTrigger.UseDate;
+            dateRadioButton.Checked = info.ShutdownTrigger == ShutdownTrigger.Clock && timeTrigger.UseDate;
+            idleRadioButton.Checked = info.ShutdownTrigger == ShutdownTrigger.Idle && isIdleAllowed;
+            timerRadioButton.Checked = !clockRadioButton.Checked && !dateRadioButton.Checked && !idleRadioButton.Checked;
+            RefreshFilterInfo();
+        }
+
+        /// <summary>
+        /// Builds the shutdown information from the controls, with the moment computed now, or
+        /// returns null when the chosen time can't be read.
+        /// </summary>
+        private ShutdownInfo CreateShutdownInfo()
+        {
+            ShutdownInfo info = new ShutdownInfo();
+            TimeTrigger timeTrigger = info.TimeTrigger;
+            info.ShutdownAction = (ShutdownAction)actionComboBox.SelectedIndex;
+            info.ShutdownTrigger = shutdownTrigger;
+            info.UseForce = forceCheckBox.Checked;
+            info.UseSound = soundCheckBox.Checked;
+            info.IdleMinutes = idleMinutesTextBox.GetValue();
+            timeTrigger.UseDate = dateRadioButton.Checked;
+            timeTrigger.TimerUnit = hoursRadioButton.Checked ? TimerUnit.Hours
+                : minutesRadioButton.Checked ? TimerUnit.Minutes : TimerUnit.Seconds;
+            int timerValue;
+            bool isTimerValid = int.TryParse(timerMaskedTextBox.Text, out timerValue);
+            timeTrigger.TimerValue = timerValue;
+            DateTime clock;
+            if (shutdownTrigger == ShutdownTrigger.Timer)
+            {
+                timeTrigger.SetTimerDateTime(DateTime.Now);
+                return isTimerValid ? info : null;
+            }
+            if (shutdownTrigger == ShutdownTrigger.Clock)
+            {
+                if (!DateTime.TryParseExact(clockMaskedTextBox.Text, Consts.ClockFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out clock))
+                {
+                    return null;
+                }
+                timeTrigger.SetClockDateTime(clock.TimeOfDay, JustDateTimePicker.Value, DateTime.Now);
+            }
+            return info;
+        }
+
+        private void control_Changed(object sender, EventArgs e)
+        {
+            RefreshFilterInfo();
+        }
+
+        /// <summary>
+        /// Keeps the options that only the configuration window sets, and closes with OK.
+        /// </summary>
+        private void okButton_Click(object sender, EventArgs e)
+        {
+            ShutdownInfo info = CreateShutdownInfo();
+            info.UseFinalCountdown = actualShuttdownInfo.UseFinalCountdown;
+            info.FinalCountdownSeconds = actualShuttdownInfo.FinalCountdownSeconds;
+            info.ExitOnAbort = actualShuttdownInfo.ExitOnAbort;
+            info.NoTrayIcon = actualShuttdownInfo.NoTrayIcon;
+            actualShuttdownInfo = info;
+            DialogResult = DialogResult.OK;
         }
 
         /// <summary>

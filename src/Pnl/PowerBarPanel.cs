@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace TimedShutdown.Pnl
@@ -39,6 +40,81 @@ namespace TimedShutdown.Pnl
         public PowerBarPanel()
         {
             InitializeComponent();
+        }
+
+        public bool GetAutoMaximum()
+        {
+            return isAutoMaximmum;
+        }
+
+        public void SetAutoMaximum(bool enable)
+        {
+            isAutoMaximmum = enable;
+        }
+
+        public int GetMax()
+        {
+            return max;
+        }
+
+        public void SetMax(int value)
+        {
+            max = value;
+        }
+
+        public int Maximum()
+        {
+            return maximum;
+        }
+
+        public void SetMaximum(int value)
+        {
+            maximum = value;
+        }
+
+        public bool GetIsUsingDotSelection()
+        {
+            return isUsingDotSelection;
+        }
+
+        public void SetIsUsingDotSelection(bool value)
+        {
+            isUsingDotSelection = value;
+            Invalidate();
+        }
+
+        /// <summary>
+        /// With auto maximum on, a value above max becomes the new max.
+        /// </summary>
+        public void SetSelected(int value)
+        {
+            selectedIndex = value;
+            if (selectedIndex > max && isAutoMaximmum)
+            {
+                max = selectedIndex;
+                if (maxChangeEvent != null)
+                    maxChangeEvent(this, new EventArgs());
+            }
+            Refresh();
+        }
+
+        /// <summary>
+        /// Draws the selected value as a bar from the bottom, or as a dot at its height, scaled to
+        /// max. With max at zero, it sits on the bottom row.
+        /// </summary>
+        private void PowerBarPanel_Paint(object sender, PaintEventArgs e)
+        {
+            int height = ClientSize.Height;
+            int top = height - 1;
+            if (max > 0)
+                top = height - 1 - (height - 1) * Math.Min(selectedIndex, max) / max;
+            using (Brush brush = new SolidBrush(ForeColor))
+            {
+                if (isUsingDotSelection)
+                    e.Graphics.FillEllipse(brush, ClientSize.Width / 2 - 3, top - 3, 6, 6);
+                else
+                    e.Graphics.FillRectangle(brush, 0, top, ClientSize.Width, height - top);
+            }
         }
 
         /// <summary>

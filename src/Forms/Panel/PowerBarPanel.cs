@@ -145,10 +145,8 @@ namespace TimedShutdown.Forms.Panel
                     throw new ArgumentOutOfRangeException();
                 }
             }
-            // The repaint runs before the sample is stored, so the new value appears on the next
-            // paint.
-            pictureBoxPanel.Refresh();
             appendPowerUsage(value);
+            pictureBoxPanel.Refresh();
         }
 
         /// <summary>

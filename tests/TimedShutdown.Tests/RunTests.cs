@@ -1,0 +1,94 @@
+using System;
+using System.Windows.Forms;
+using TimedShutdown.Entities;
+using TimedShutdown.Enums;
+using TimedShutdown.Forms;
+using TimedShutdown.Frm;
+using Xunit;
+
+namespace TimedShutdown.Tests
+{
+    public class RunTests
+    {
+        private static bool Fires(ShutdownInfo info)
+        {
+            bool fired = false;
+            using (ShutdownFilterControl filter = new ShutdownFilterControl(info))
+            {
+                filter.AddTriggeredEventHandler(delegate { fired = true; });
+                filter.RunFilter();
+            }
+            return fired;
+        }
+
+        [Fact]
+        public void TimeTriggerFiresWhenTheCountdownWouldEndAtTheMoment()
+        {
+            ShutdownInfo info = new ShutdownInfo { FinalCountdownSeconds = 60 };
+            info.TimeTrigger.ShutdownDateTime = DateTime.Now.AddSeconds(30);
+            Assert.True(Fires(info));
+            info.UseFinalCountdown = false;
+            Assert.False(Fires(info));
+            info.TimeTrigger.ShutdownDateTime = DateTime.Now;
+            Assert.True(Fires(info));
+        }
+
+        [Fact]
+        public void IdleTriggerFiresAfterTheIdleMinutes()
+        {
+            ShutdownInfo info = new ShutdownInfo { ShutdownTrigger = ShutdownTrigger.Idle, IdleMinutes = 0 };
+            Assert.True(Fires(info));
+            info.IdleMinutes = 600;
+            Assert.False(Fires(info));
+        }
+
+        [Fact]
+        public void TimerEndsInTheForcedActionAfterTheCountdown()
+        {
+            StubLog log = new StubLog();
+            ShutdownInfo info = new ShutdownInfo { ShutdownAction = ShutdownAction.Restart, UseForce = true };
+            info.TimeTrigger.ShutdownDateTime = DateTime.Now.AddSeconds(2);
+            MainForm mainForm = new MainForm(info);
+            Application.Run(mainForm);
+            Assert.True(mainForm.GetExitApplication());
+            Assert.Equal(new[] { "shutdown.exe /r /t 0 /f" }, log.WaitForNewLines(1));
+        }
+
+        [Fact]
+        public void AbortEndsTheRunWithoutAction()
+        {
+            StubLog log = new StubLog();
+            ShutdownInfo info = new ShutdownInfo { ExitOnAbort = false };
+            info.TimeTrigger.ShutdownDateTime = DateTime.Now.AddHours(1);
+            MainForm mainForm = new MainForm(info);
+            bool finished = false;
+            mainForm.Shown += delegate
+            {
+                CoolDownForm coolDown = new CoolDownForm(mainForm, ShutdownAction.Shutdown, 30, true, false);
+                coolDown.AddFinishedEventHandler(delegate { finished = true; });
+                coolDown.Show();
+                Ui.Find<Button>(coolDown, "abortButton").PerformClick();
+            };
+            Application.Run(mainForm);
+            Assert.False(mainForm.GetExitApplication());
+            Assert.False(finished);
+            Assert.Empty(log.WaitForNewLines(0));
+        }
+
+        [Fact]
+        public void ActionsRunWindowsCommandsWithForceOnlyWhenAsked()
+        {
+            StubLog log = new StubLog();
+            PowerManager.Shutdown(false);
+            log.WaitForNewLines(1);
+            PowerManager.Logoff(true);
+            log.WaitForNewLines(2);
+            PowerManager.Hibernate();
+            log.WaitForNewLines(3);
+            PowerManager.Lock();
+            log.WaitForNewLines(4);
+            PowerManager.Standby();
+            Assert.Equal(new[] { "shutdown.exe /s /t 0", "shutdown.exe /l /f", "shutdown.exe /h", "rundll32.exe user32.dll,LockWorkStation", "rundll32.exe powrprof.dll,SetSuspendState 0,1,0" }, log.WaitForNewLines(5));
+        }
+    }
+}
