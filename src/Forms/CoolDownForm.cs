@@ -72,9 +72,13 @@ namespace TimedShutdown.Forms
             finishedEvent += handler;
         }
 
+        /// <summary>
+        /// The first check runs once the opening form's own handlers are done, so a countdown
+        /// with no time left can finish and close both forms at once.
+        /// </summary>
         private void CoolDownForm_Load(object sender, EventArgs e)
         {
-            ShowSecondsLeft();
+            BeginInvoke(new MethodInvoker(ShowSecondsLeft));
         }
 
         private void countDownTimer_Tick(object sender, EventArgs e)

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using TimedShutdown.Entities;
 using TimedShutdown.Enums;
@@ -55,23 +56,33 @@ namespace TimedShutdown.Tests
         }
 
         [Fact]
+        public void CountdownWithNoTimeLeftFinishesAtOnce()
+        {
+            StubLog log = new StubLog();
+            ShutdownInfo info = new ShutdownInfo { ShutdownAction = ShutdownAction.Standby };
+            info.TimeTrigger.ShutdownDateTime = DateTime.Now.AddSeconds(-5);
+            MainForm mainForm = new MainForm(info);
+            Application.Run(mainForm);
+            Assert.True(mainForm.GetExitApplication());
+            Assert.Equal(new[] { "rundll32.exe powrprof.dll,SetSuspendState 0,1,0" }, log.WaitForNewLines(1));
+        }
+
+        [Fact]
         public void AbortEndsTheRunWithoutAction()
         {
             StubLog log = new StubLog();
             ShutdownInfo info = new ShutdownInfo { ExitOnAbort = false };
-            info.TimeTrigger.ShutdownDateTime = DateTime.Now.AddHours(1);
+            info.TimeTrigger.ShutdownDateTime = DateTime.Now.AddSeconds(30);
             MainForm mainForm = new MainForm(info);
-            bool finished = false;
-            mainForm.Shown += delegate
+            Timer abortTimer = new Timer { Interval = 300 };
+            abortTimer.Tick += delegate
             {
-                CoolDownForm coolDown = new CoolDownForm(mainForm, ShutdownAction.Shutdown, 30, true, false);
-                coolDown.AddFinishedEventHandler(delegate { finished = true; });
-                coolDown.Show();
-                Ui.Find<Button>(coolDown, "abortButton").PerformClick();
+                abortTimer.Stop();
+                Ui.Find<Button>(Application.OpenForms.OfType<CoolDownForm>().Single(), "abortButton").PerformClick();
             };
+            abortTimer.Start();
             Application.Run(mainForm);
             Assert.False(mainForm.GetExitApplication());
-            Assert.False(finished);
             Assert.Empty(log.WaitForNewLines(0));
         }
 
