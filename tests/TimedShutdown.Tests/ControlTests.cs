@@ -17,6 +17,7 @@ namespace TimedShutdown.Tests
         {
             ShutdownInfo info = new ShutdownInfo { UseFinalCountdown = true, FinalCountdownSeconds = 60 };
             Settings.Default.ShutdownInfo = info;
+            Settings.Default.Save();
             using (ConfigFrm form = new ConfigFrm())
             {
                 form.Show();
