@@ -78,6 +78,7 @@ namespace TimedShutdown.Forms
         /// </summary>
         private void CoolDownForm_Load(object sender, EventArgs e)
         {
+            countDownTimer.Start();
             BeginInvoke(new MethodInvoker(ShowSecondsLeft));
         }
 
@@ -100,7 +101,6 @@ namespace TimedShutdown.Forms
             secondsLabel.Text = Math.Max(0, secondsLeft).ToString(CultureInfo.CurrentCulture);
             if (secondsLeft > 0)
             {
-                countDownTimer.Start();
                 return;
             }
             // Stopped before closing, so the close is not taken for an abort.
