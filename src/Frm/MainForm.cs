@@ -236,15 +236,17 @@ namespace TimedShutdown.Frm
 
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing by the window button or Escape only hides the form to the tray. Only
-            // CloseForm sets allowClose and really closes it.
-            if (!allowClose)
+            // Closing by the window button or Escape only hides the form to the tray. CloseForm
+            // sets allowClose and really closes it; so does Windows ending the session, which
+            // ends the program too.
+            if (!allowClose && e.CloseReason == CloseReason.UserClosing)
             {
                 e.Cancel = true;
                 Hide();
                 trayIcon.ShowBalloonTip(2000, Consts.HiddenBalloonTitle, shutdownInfo.ToString() + Consts.HiddenBalloonTextSuffix, ToolTipIcon.Info);
                 return;
             }
+            exitApplication |= !allowClose;
             // The filter is disposed only on a real close.
             filter.Dispose();
         }

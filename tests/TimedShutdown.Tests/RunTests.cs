@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using TimedShutdown.Entities;
@@ -83,6 +84,29 @@ namespace TimedShutdown.Tests
             abortTimer.Start();
             Application.Run(mainForm);
             Assert.False(mainForm.GetExitApplication());
+            Assert.Empty(log.WaitForNewLines(0));
+        }
+
+        [Fact]
+        public void ClosingByTheSystemEndsTheRunWithoutAction()
+        {
+            StubLog log = new StubLog();
+            ShutdownInfo info = new ShutdownInfo();
+            info.TimeTrigger.ShutdownDateTime = DateTime.Now.AddMinutes(5);
+            MainForm mainForm = new MainForm(info);
+            CancelEventArgs exit = new CancelEventArgs();
+            Timer exitTimer = new Timer { Interval = 300 };
+            exitTimer.Tick += delegate
+            {
+                exitTimer.Stop();
+                Application.Exit(exit);
+                if (exit.Cancel)
+                    mainForm.CloseForm(false);
+            };
+            exitTimer.Start();
+            Application.Run(mainForm);
+            Assert.False(exit.Cancel);
+            Assert.True(mainForm.GetExitApplication());
             Assert.Empty(log.WaitForNewLines(0));
         }
 

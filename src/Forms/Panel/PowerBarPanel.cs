@@ -279,6 +279,8 @@ namespace TimedShutdown.Forms.Panel
                     lastPowerUsagePoint = (int)Math.Floor((double)pictureBoxPanel.Height - ((double)pictureBoxPanel.Height -1) / max * GetSelected() - 1);
                 e.Graphics.DrawLine(ruler, new Point(0,lastPowerUsagePoint), new Point(pictureBoxPanel.Width,lastPowerUsagePoint));
             }
+            linePen.Dispose();
+            ruler.Dispose();
         }
 
 
