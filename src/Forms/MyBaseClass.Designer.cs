@@ -21,7 +21,7 @@ namespace TimedShutdown.Forms
             this.secondsRadioButton = new System.Windows.Forms.RadioButton();
             this.clockGroupBox = new System.Windows.Forms.GroupBox();
             this.clockMaskedTextBox = new System.Windows.Forms.MaskedTextBox();
-            this.JustDateTimePicker = new System.Windows.Forms.DateTimePicker();
+            this.datePicker = new System.Windows.Forms.DateTimePicker();
             this.idleGroupBox = new System.Windows.Forms.GroupBox();
             this.idleMinutesTextBox = new TimedShutdown.Controls.NumericTextBox();
             this.infoLabel = new System.Windows.Forms.Label();
@@ -174,7 +174,7 @@ namespace TimedShutdown.Forms
             // clockGroupBox
             // 
             this.clockGroupBox.Controls.Add(this.clockMaskedTextBox);
-            this.clockGroupBox.Controls.Add(this.JustDateTimePicker);
+            this.clockGroupBox.Controls.Add(this.datePicker);
             this.clockGroupBox.Location = new System.Drawing.Point(130, 141);
             this.clockGroupBox.Name = "clockGroupBox";
             this.clockGroupBox.Size = new System.Drawing.Size(218, 48);
@@ -190,14 +190,14 @@ namespace TimedShutdown.Forms
             this.clockMaskedTextBox.TabIndex = 0;
             this.clockMaskedTextBox.TextChanged += new System.EventHandler(this.control_Changed);
             // 
-            // JustDateTimePicker
+            // datePicker
             // 
-            this.JustDateTimePicker.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-            this.JustDateTimePicker.Location = new System.Drawing.Point(68, 19);
-            this.JustDateTimePicker.Name = "JustDateTimePicker";
-            this.JustDateTimePicker.Size = new System.Drawing.Size(140, 20);
-            this.JustDateTimePicker.TabIndex = 1;
-            this.JustDateTimePicker.ValueChanged += new System.EventHandler(this.control_Changed);
+            this.datePicker.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.datePicker.Location = new System.Drawing.Point(68, 19);
+            this.datePicker.Name = "datePicker";
+            this.datePicker.Size = new System.Drawing.Size(140, 20);
+            this.datePicker.TabIndex = 1;
+            this.datePicker.ValueChanged += new System.EventHandler(this.control_Changed);
             // 
             // idleGroupBox
             // 

@@ -20,7 +20,7 @@ namespace TimedShutdown.Forms
         /// <summary>
         /// This property holds the current value of shutdown information.
         /// </summary>
-        private ShutdownInfo actualShuttdownInfo;
+        private ShutdownInfo actualShutdownInfo;
         /// <summary>
         /// The title of the form.
         /// </summary>
@@ -39,7 +39,7 @@ namespace TimedShutdown.Forms
         private NumericTextBox idleMinutesTextBox;
         private RadioButton dateRadioButton;
         private MaskedTextBox clockMaskedTextBox;
-        private DateTimePicker JustDateTimePicker;
+        private DateTimePicker datePicker;
         protected CheckBox soundCheckBox;
         protected Timer refreshTimer;
         protected GroupBox triggerGroupBox;
@@ -63,16 +63,16 @@ namespace TimedShutdown.Forms
         /// The controls must exist before they are filled, so InitializeComponent runs first and
         /// the current shutdown information is applied last.
         /// </summary>
-        protected MyBaseClass(ShutdownInfo actualShuttdownInfo, bool isSystemIdling, string formTitle)
+        protected MyBaseClass(ShutdownInfo actualShutdownInfo, bool isSystemIdling, string formTitle)
         {
             InitializeComponent();
             this.formTitle = formTitle;
             InitializeControls();
             RefreshFilterInfo();
             // Dates before today cannot be picked.
-            JustDateTimePicker.MinDate = DateTime.Today;
+            datePicker.MinDate = DateTime.Today;
             // The flag passed on is true when the system is not idling.
-            ChangeActualFilterInfo(actualShuttdownInfo, !isSystemIdling);
+            ChangeActualFilterInfo(actualShutdownInfo, !isSystemIdling);
         }
 
         /// <summary>
@@ -80,7 +80,7 @@ namespace TimedShutdown.Forms
         /// </summary>
         public ShutdownInfo GetShutdownInfo()
         {
-            return actualShuttdownInfo;
+            return actualShutdownInfo;
         }
 
         private void InitializeControls()
@@ -105,7 +105,7 @@ namespace TimedShutdown.Forms
                 : idleRadioButton.Checked ? ShutdownTrigger.Idle : ShutdownTrigger.Clock;
             timerGroupBox.Enabled = shutdownTrigger == ShutdownTrigger.Timer;
             clockGroupBox.Enabled = shutdownTrigger == ShutdownTrigger.Clock;
-            JustDateTimePicker.Enabled = dateRadioButton.Checked;
+            datePicker.Enabled = dateRadioButton.Checked;
             idleGroupBox.Enabled = shutdownTrigger == ShutdownTrigger.Idle;
             ShutdownInfo info = CreateShutdownInfo();
             okButton.Enabled = info != null;
@@ -118,7 +118,7 @@ namespace TimedShutdown.Forms
         /// </summary>
         protected void ChangeActualFilterInfo(ShutdownInfo info, bool isIdleAllowed)
         {
-            actualShuttdownInfo = info;
+            actualShutdownInfo = info;
             TimeTrigger timeTrigger = info.TimeTrigger;
             actionComboBox.SelectedIndex = (int)info.ShutdownAction;
             forceCheckBox.Checked = info.UseForce;
@@ -129,9 +129,9 @@ namespace TimedShutdown.Forms
             secondsRadioButton.Checked = timeTrigger.TimerUnit == TimerUnit.Seconds;
             clockMaskedTextBox.Text = timeTrigger.ShutdownDateTime.ToString(Consts.ClockFormat, CultureInfo.InvariantCulture);
             // A stored date that has passed is not shown, since the picker's MinDate is today.
-            if (timeTrigger.ShutdownDateTime.Date >= JustDateTimePicker.MinDate)
+            if (timeTrigger.ShutdownDateTime.Date >= datePicker.MinDate)
             {
-                JustDateTimePicker.Value = timeTrigger.ShutdownDateTime.Date;
+                datePicker.Value = timeTrigger.ShutdownDateTime.Date;
             }
             idleMinutesTextBox.Text = info.IdleMinutes.ToString(CultureInfo.InvariantCulture);
             idleRadioButton.Enabled = isIdleAllowed;
@@ -173,7 +173,7 @@ namespace TimedShutdown.Forms
                 {
                     return null;
                 }
-                timeTrigger.SetClockDateTime(clock.TimeOfDay, JustDateTimePicker.Value, DateTime.Now);
+                timeTrigger.SetClockDateTime(clock.TimeOfDay, datePicker.Value, DateTime.Now);
             }
             return info;
         }
@@ -189,11 +189,11 @@ namespace TimedShutdown.Forms
         private void okButton_Click(object sender, EventArgs e)
         {
             ShutdownInfo info = CreateShutdownInfo();
-            info.UseFinalCountdown = actualShuttdownInfo.UseFinalCountdown;
-            info.FinalCountdownSeconds = actualShuttdownInfo.FinalCountdownSeconds;
-            info.ExitOnAbort = actualShuttdownInfo.ExitOnAbort;
-            info.NoTrayIcon = actualShuttdownInfo.NoTrayIcon;
-            actualShuttdownInfo = info;
+            info.UseFinalCountdown = actualShutdownInfo.UseFinalCountdown;
+            info.FinalCountdownSeconds = actualShutdownInfo.FinalCountdownSeconds;
+            info.ExitOnAbort = actualShutdownInfo.ExitOnAbort;
+            info.NoTrayIcon = actualShutdownInfo.NoTrayIcon;
+            actualShutdownInfo = info;
             DialogResult = DialogResult.OK;
         }
 

@@ -9,8 +9,8 @@ namespace TimedShutdown.Frm
     /// </summary>
     public sealed class ShutdownInfoForm: MyBaseClass
     {
-        public ShutdownInfoForm(ShutdownInfo actualShuttdownInfo, bool isSystemIdling, string formTitle)
-            : base(actualShuttdownInfo, isSystemIdling, formTitle)
+        public ShutdownInfoForm(ShutdownInfo actualShutdownInfo, bool isSystemIdling, string formTitle)
+            : base(actualShutdownInfo, isSystemIdling, formTitle)
         {
             // Text is set after the base constructor has run, so this title replaces any title set
             // there.

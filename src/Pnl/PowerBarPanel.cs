@@ -23,7 +23,7 @@ namespace TimedShutdown.Pnl
         /// maximum to 100 when it builds the panel.
         /// </summary>
         private int max;
-        private bool isAutoMaximmum;
+        private bool isAutoMaximum;
         /// <summary>
         /// Enables/disables whether the dot selectionr should be used.
         /// </summary>
@@ -44,12 +44,12 @@ namespace TimedShutdown.Pnl
 
         public bool GetAutoMaximum()
         {
-            return isAutoMaximmum;
+            return isAutoMaximum;
         }
 
         public void SetAutoMaximum(bool enable)
         {
-            isAutoMaximmum = enable;
+            isAutoMaximum = enable;
         }
 
         public int GetMax()
@@ -89,7 +89,7 @@ namespace TimedShutdown.Pnl
         public void SetSelected(int value)
         {
             selectedIndex = value;
-            if (selectedIndex > max && isAutoMaximmum)
+            if (selectedIndex > max && isAutoMaximum)
             {
                 max = selectedIndex;
                 if (maxChangeEvent != null)

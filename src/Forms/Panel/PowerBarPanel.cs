@@ -26,7 +26,7 @@ namespace TimedShutdown.Forms.Panel
         /// stored and returned.
         /// </summary>
         private int max;
-        private bool isAutoMaximmum;
+        private bool isAutoMaximum;
         /// <summary>
         /// The background color of the picture box.
         /// </summary>
@@ -84,12 +84,12 @@ namespace TimedShutdown.Forms.Panel
 
         public bool GetAutoMaximum()
         {
-            return isAutoMaximmum;
+            return isAutoMaximum;
         }
 
         public void SetAutoMaximum(bool enable)
         {
-            isAutoMaximmum = enable;
+            isAutoMaximum = enable;
         }
 
         public int GetValueStep()
@@ -130,7 +130,7 @@ namespace TimedShutdown.Forms.Panel
         {
             if (value > max)
             {
-                if (isAutoMaximmum)
+                if (isAutoMaximum)
                 {
                     // max is rounded up to the next multiple of valueStep. A value of 23 with step
                     // 10 gives 2.3, then 3, so max becomes 30.
@@ -155,7 +155,7 @@ namespace TimedShutdown.Forms.Panel
         public void Reset()
         {
             // A fixed max is kept; only an automatic one starts again from zero.
-            if (isAutoMaximmum)
+            if (isAutoMaximum)
             {
                 max = 0;
             }
@@ -205,7 +205,7 @@ namespace TimedShutdown.Forms.Panel
 
             // Here max becomes exactly the selected value, with no rounding to valueStep. With
             // auto maximum off, a larger value is kept without an error.
-            if (selectedIndex > max && isAutoMaximmum)
+            if (selectedIndex > max && isAutoMaximum)
             {
                 max = selectedIndex;
                 if (maxChangeEvent != null) 
