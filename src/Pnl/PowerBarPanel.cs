@@ -31,7 +31,7 @@ namespace TimedShutdown.Pnl
         /// <summary>
         /// Stores the selected value of the bar.
         /// </summary>
-        private int selectedIndex;
+        private int selectedValue;
         private IContainer components;
 
         /// <summary>
@@ -88,10 +88,10 @@ namespace TimedShutdown.Pnl
         /// </summary>
         public void SetSelected(int value)
         {
-            selectedIndex = value;
-            if (selectedIndex > max && isAutoMaximum)
+            selectedValue = value;
+            if (selectedValue > max && isAutoMaximum)
             {
-                max = selectedIndex;
+                max = selectedValue;
                 if (maxChangeEvent != null)
                     maxChangeEvent(this, new EventArgs());
             }
@@ -107,7 +107,7 @@ namespace TimedShutdown.Pnl
             int height = ClientSize.Height;
             int top = height - 1;
             if (max > 0)
-                top = height - 1 - (height - 1) * Math.Min(selectedIndex, max) / max;
+                top = height - 1 - (height - 1) * Math.Min(selectedValue, max) / max;
             using (Brush brush = new SolidBrush(ForeColor))
             {
                 if (isUsingDotSelection)

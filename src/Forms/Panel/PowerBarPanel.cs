@@ -28,7 +28,7 @@ namespace TimedShutdown.Forms.Panel
         private int max;
         private bool isAutoMaximum;
         /// <summary>
-        /// The background color of the picture box.
+        /// The color of the graph line.
         /// </summary>
         private Color currentColor;
         /// <summary>
@@ -38,7 +38,7 @@ namespace TimedShutdown.Forms.Panel
         /// <summary>
         /// Stores the selected value shown by the ruler line.
         /// </summary>
-        private int selectedIndex;
+        private int selectedValue;
         /// <summary>
         /// Holds the actual instance for Designer.
         /// </summary>
@@ -201,13 +201,13 @@ namespace TimedShutdown.Forms.Panel
 
         public void SetSelected(int value)
         {
-            selectedIndex = value;
+            selectedValue = value;
 
             // Here max becomes exactly the selected value, with no rounding to valueStep. With
             // auto maximum off, a larger value is kept without an error.
-            if (selectedIndex > max && isAutoMaximum)
+            if (selectedValue > max && isAutoMaximum)
             {
-                max = selectedIndex;
+                max = selectedValue;
                 if (maxChangeEvent != null) 
                     maxChangeEvent(this, new EventArgs());
             }
@@ -217,7 +217,7 @@ namespace TimedShutdown.Forms.Panel
 
         public int GetSelected()
         {
-            return selectedIndex;
+            return selectedValue;
         }
 
         public bool GetIsAutoTracking()
@@ -249,17 +249,17 @@ namespace TimedShutdown.Forms.Panel
         private void pictureBoxPanel_Paint(object sender, PaintEventArgs e)
         {
             Point[] pointPowerUsages = new Point[lastPowerUsages.Length];
-            int y;
+            int column;
             // binding the power usage into point values
-            for (y = 0; y < lastPowerUsages.Length; y++)
+            for (column = 0; column < lastPowerUsages.Length; column++)
             {
                 // Maps a sample to a row. With height 76 and max 100, a value of 0 gives row 75,
                 // 50 gives row 37 and 100 gives row 0. With max at zero, every point sits on the
                 // bottom row.
-                int _value = pictureBoxPanel.Height - 1;
+                int row = pictureBoxPanel.Height - 1;
                 if (max > 0)
-                    _value = (int)Math.Floor((double)pictureBoxPanel.Height - ((double)pictureBoxPanel.Height - 1) / max * lastPowerUsages[y] - 1);
-                pointPowerUsages[y] = new Point(y, _value);
+                    row = (int)Math.Floor((double)pictureBoxPanel.Height - ((double)pictureBoxPanel.Height - 1) / max * lastPowerUsages[column] - 1);
+                pointPowerUsages[column] = new Point(column, row);
             }
             // drw the lines between data points
             Pen linePen = new Pen(currentColor); // color 
