@@ -41,11 +41,10 @@ namespace TimedShutdown.Frm
         {
             InitializeComponent();
             this.shutdownInfo = shutdownInfo;
-            Control control = new ShutdownFilterControl(shutdownInfo);
+            ShutdownFilterControl control = new ShutdownFilterControl(shutdownInfo);
             control.Location = new System.Drawing.Point(3, 3);
             Controls.Add(control);
-            // The filter control must also be a ShutdownFilter, or this cast throws.
-            filter = (ShutdownFilter)control;
+            filter = control;
         }
 
         /// <summary>

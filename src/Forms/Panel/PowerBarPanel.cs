@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
@@ -134,9 +133,7 @@ namespace TimedShutdown.Forms.Panel
                 {
                     // max is rounded up to the next multiple of valueStep. A value of 23 with step
                     // 10 gives 2.3, then 3, so max becomes 30.
-                    double tmpMax = (double)value / valueStep;
-                    tmpMax = Math.Ceiling(tmpMax);
-                    max = (int)tmpMax * valueStep;
+                    max = (int)Math.Ceiling((double)value / valueStep) * valueStep;
                     if( maxChangeEvent != null) 
                         maxChangeEvent(this, new EventArgs());
                 }
@@ -258,7 +255,7 @@ namespace TimedShutdown.Forms.Panel
                 // bottom row.
                 int row = pictureBoxPanel.Height - 1;
                 if (max > 0)
-                    row = (int)Math.Floor((double)pictureBoxPanel.Height - ((double)pictureBoxPanel.Height - 1) / max * lastPowerUsages[column] - 1);
+                    row = (int)Math.Floor(pictureBoxPanel.Height - ((double)pictureBoxPanel.Height - 1) / max * lastPowerUsages[column] - 1);
                 pointPowerUsages[column] = new Point(column, row);
             }
             // drw the lines between data points
@@ -276,7 +273,7 @@ namespace TimedShutdown.Forms.Panel
                 int lastPowerUsagePoint = pictureBoxPanel.Height - 1;
                 
                 if (max > 0)
-                    lastPowerUsagePoint = (int)Math.Floor((double)pictureBoxPanel.Height - ((double)pictureBoxPanel.Height -1) / max * GetSelected() - 1);
+                    lastPowerUsagePoint = (int)Math.Floor(pictureBoxPanel.Height - ((double)pictureBoxPanel.Height -1) / max * GetSelected() - 1);
                 e.Graphics.DrawLine(ruler, new Point(0,lastPowerUsagePoint), new Point(pictureBoxPanel.Width,lastPowerUsagePoint));
             }
             linePen.Dispose();
